@@ -64,7 +64,7 @@ public static class Scene
         GameObject enemy = Enemy(25);
         while (enemy != null)
             Console.WriteLine($"Hit in {Fire(enemy, 10)} frames, health {enemy.GetComponent<EnemyHealth>().health}");
-        Console.WriteLine($"Next shot removed in {Fire(enemy, 10)} frame(s)");
+        Console.WriteLine($"Enemy destroyed; next shot removed in {Fire(enemy, 10)} frame(s)");
         Console.WriteLine(RecordScreen());
     }
 }

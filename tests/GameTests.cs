@@ -12,7 +12,7 @@ public class GameTests
         Console.SetOut(output);
         Scene.Main(["Damage", "Speed", "Damage"]);
         Assert.Equal("Damage: 2\nSpeed: 1\nHit in 5 frames, health 15\nHit in 5 frames, health 5\nHit in 5 frames, health -5\n"
-            + "Next shot removed in 1 frame(s)\nМаксимальная волна: 0\n", output.ToString());
+            + "Enemy destroyed; next shot removed in 1 frame(s)\nМаксимальная волна: 0\n", output.ToString());
     }
 
     [Fact]
