@@ -1,4 +1,3 @@
-// Does the engine's part: builds the scene and sends the scripts' messages.
 using System.Reflection;
 using TMPro;
 using UnityEngine;
@@ -41,14 +40,6 @@ public static class Scene
         return frames;
     }
 
-    public static string RecordScreen()
-    {
-        RecordManager record = new GameObject().AddComponent<RecordManager>();
-        record.recordText = record.gameObject.AddComponent<TextMeshProUGUI>();
-        record.gameObject.SendMessage("Start");
-        return record.recordText.text;
-    }
-
     public static void Main(string[] args)
     {
         PlayerUpgradesUI panel = UpgradesPanel(7);
@@ -65,6 +56,9 @@ public static class Scene
         while (enemy != null)
             Console.WriteLine($"Hit in {Fire(enemy, 10)} frames, health {enemy.GetComponent<EnemyHealth>().health}");
         Console.WriteLine($"Enemy destroyed; next shot removed in {Fire(enemy, 10)} frame(s)");
-        Console.WriteLine(RecordScreen());
+        RecordManager record = new GameObject().AddComponent<RecordManager>();
+        record.recordText = record.gameObject.AddComponent<TextMeshProUGUI>();
+        record.gameObject.SendMessage("Start");
+        Console.WriteLine(record.recordText.text);
     }
 }

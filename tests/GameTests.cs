@@ -8,11 +8,13 @@ public class GameTests
     [Fact]
     public void StartShowsTheUpgradesTheShotsAndTheRecord()
     {
-        StringWriter output = new StringWriter();
+        File.WriteAllText("PlayerPrefs.txt", "maxWave=12.7");
+        StringWriter output = new();
         Console.SetOut(output);
         Scene.Main(["Damage", "Speed", "Damage"]);
+        File.Delete("PlayerPrefs.txt");
         Assert.Equal("Damage: 2\nSpeed: 1\nHit in 5 frames, health 15\nHit in 5 frames, health 5\nHit in 5 frames, health -5\n"
-            + "Enemy destroyed; next shot removed in 1 frame(s)\nМаксимальная волна: 0\n", output.ToString());
+            + "Enemy destroyed; next shot removed in 1 frame(s)\nМаксимальная волна: 12\n", output.ToString());
     }
 
     [Fact]
@@ -22,13 +24,5 @@ public class GameTests
         wall.tag = "Wall";
         Scene.Fire(wall, 10);
         Assert.Equal(10, wall.GetComponent<EnemyHealth>().health);
-    }
-
-    [Fact]
-    public void RecordScreenShowsTheStoredMaxWaveTruncated()
-    {
-        File.WriteAllText("PlayerPrefs.txt", "maxWave=12.7");
-        Assert.EndsWith(": 12", Scene.RecordScreen());
-        File.Delete("PlayerPrefs.txt");
     }
 }
