@@ -5,6 +5,7 @@ public class Projectile : MonoBehaviour
     public Transform enemyTransform;
     public float damage;
     public float speed;
+    private bool hit;
     
     private void Start()
     {
@@ -25,13 +26,14 @@ public class Projectile : MonoBehaviour
     }
 
     /// <summary>
-    /// Only objects tagged "Enemy" take damage; the projectile is destroyed on the first hit, so it
+    /// Only objects tagged "Enemy" take damage; the projectile is destroyed on the first hit and
     /// never damages twice.
     /// </summary>
     private void OnTriggerEnter2D(Collider2D other)
     {
-        if (other.CompareTag("Enemy"))
+        if (!hit && other.CompareTag("Enemy"))
         {
+            hit = true;
             other.gameObject.GetComponent<EnemyHealth>().TakeDamage(damage);
             Destroy(gameObject);
         }

@@ -18,11 +18,13 @@ public class GameTests
     }
 
     [Fact]
-    public void OnlyAColliderTaggedEnemyTakesDamage()
+    public void AShotHurtsOnlyTheFirstEnemyItEnters()
     {
-        GameObject wall = Scene.Enemy(10);
-        wall.tag = "Wall";
-        Scene.Fire(wall, 10);
-        Assert.Equal(10, wall.GetComponent<EnemyHealth>().health);
+        GameObject[] colliders = [Scene.Enemy(10), Scene.Enemy(10), Scene.Enemy(10)];
+        colliders[0].tag = "Wall";
+        GameObject projectile = new();
+        projectile.AddComponent<Projectile>().damage = 4;
+        foreach (GameObject other in colliders) projectile.SendMessage("OnTriggerEnter2D", other.GetComponent<Collider2D>());
+        Assert.Equal([10, 6, 10], Array.ConvertAll(colliders, other => other.GetComponent<EnemyHealth>().health));
     }
 }
